@@ -132,7 +132,7 @@ namespace Jalnolio.Licensing
 
             XDocument xdoc;
 
-            using (var reader = XmlReader.Create(new StringReader(result.Data), new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }))
+            using (var reader = XmlReader.Create(new StringReader(result.Data.Substring(Properties.Resources.Activation_XmlSignature.Length)), new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }))
             {
                 xdoc = XDocument.Load(reader);
             }

@@ -6,7 +6,7 @@ namespace Jalnolio.Licensing.Library
 {
     internal static class DictionaryCollection
     {
-        public static Dictionary<string, string> FromINI(string data)
+        public static Dictionary<string, string> FromINI(this string data)
         {
             if (string.IsNullOrWhiteSpace(data))
                 return null;
@@ -47,7 +47,7 @@ namespace Jalnolio.Licensing.Library
             return coll;
         }
 
-        public static string ToINI(Dictionary<string, string> collection)
+        public static string ToINI(this Dictionary<string, string> collection)
         {
             if(collection == null || collection.Count == 0)
                 return string.Empty;

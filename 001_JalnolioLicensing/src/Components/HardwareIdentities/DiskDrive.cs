@@ -9,6 +9,11 @@ namespace Jalnolio.Licensing.Components.HardwareIdentities
   public enum DiskDrive
   {
     /// <summary>
+    /// No property is chosen, so every property is used to create the hardware identity.
+    /// </summary>
+    None = 0x0000,
+
+    /// <summary>
     /// The Model property is used to create the hardware identity.
     /// </summary>
     Model = 0x0001,

@@ -9,6 +9,11 @@ namespace Jalnolio.Licensing.Components.HardwareIdentities
   public enum Processor
   {
     /// <summary>
+    /// No property is chosen, so every property is used to create the hardware identity.
+    /// </summary>
+    None = 0x0000,
+
+    /// <summary>
     /// The Manufacturer property is used to create the hardware identity.
     /// </summary>
     Manufacturer = 0x0001,
