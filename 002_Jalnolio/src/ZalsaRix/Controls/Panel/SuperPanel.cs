@@ -204,6 +204,13 @@ namespace ZalsaRix.Controls.Panel
         private System.ComponentModel.IContainer components;
     }
 
+    /// <summary>
+    /// One page of a PanelBox, which shows one panel at a time.
+    /// </summary>
+    public class SuperPanel : System.Windows.Forms.Panel
+    {
+    }
+
     public class PanelCollection : System.Collections.CollectionBase
     {
         private PanelBox owner;
