@@ -137,10 +137,10 @@ namespace KeepUp
 
                 if (folders.ContainsKey(location))
                 {
-                    string file = Path.Combine(folders[location] ?? string.Empty, name);
-                    if (Directory.Exists(folders[location]) && !File.Exists(file))
+                    string folder = folders[location];
+                    if (Directory.Exists(folder) && !File.Exists(Path.Combine(folder, name)))
                     {
-                        var shortcut = (IWshShortcut)new WshShell().CreateShortcut(file);
+                        var shortcut = (IWshShortcut)new WshShell().CreateShortcut(Path.Combine(folder, name));
                         shortcut.TargetPath = value;
                         shortcut.Save();
                     }
