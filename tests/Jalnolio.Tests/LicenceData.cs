@@ -8,6 +8,7 @@ using System.Security.Cryptography;
 using System.Text;
 using Jalnolio.Licensing;
 using Jalnolio.Licensing.Components;
+using Jalnolio.Licensing.Library;
 using Jalnolio.Licensing.Components.HardwareIdentities;
 
 namespace Jalnolio.Tests
@@ -25,15 +26,9 @@ namespace Jalnolio.Tests
             return string.Join(Environment.NewLine, lines);
         }
 
-        public static Dictionary<string, string> Ini(string text)
-        {
-            return text.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Where(line => line.Contains('='))
-                .ToDictionary(line => line.Substring(0, line.IndexOf('=')), line => line.Substring(line.IndexOf('=') + 1));
-        }
-
         private static Aes Key(string keyResource, string product)
         {
-            var pair = Ini(Encoding.ASCII.GetString((byte[])Resources.GetObject(keyResource)));
+            var pair = Encoding.ASCII.GetString((byte[])Resources.GetObject(keyResource)).FromINI();
             var aes = Aes.Create();
             aes.Key = Encoding.ASCII.GetBytes((pair["KEY"] + product).PadRight(32, '_'));
             aes.IV = Encoding.ASCII.GetBytes(pair["IV"]);

@@ -5,6 +5,7 @@ using System.Linq;
 using Jalnolio.Licensing;
 using Jalnolio.Licensing.Components;
 using Jalnolio.Licensing.Components.HardwareIdentities;
+using Jalnolio.Licensing.Library;
 using Xunit;
 
 namespace Jalnolio.Tests
@@ -100,7 +101,7 @@ namespace Jalnolio.Tests
 
             string[] parts = request.Split('|');
             Assert.Equal(new[] { "Jalnolio", Product }, parts.Take(2));
-            var fields = LicenceData.Ini(LicenceData.Decrypt("LicenseRequest_KEY", Product, parts[2]));
+            var fields = LicenceData.Decrypt("LicenseRequest_KEY", Product, parts[2]).FromINI();
             Assert.Equal(Product, fields["NAME"]);
             Assert.Equal(Version, fields["VERSION"]);
             Assert.Equal("KEY-42", fields["LICENSEKEY"]);
