@@ -38,6 +38,14 @@ namespace Jalnolio.Tests
                 box.Panels.Remove(second);
                 Assert.Same(third, box.SelectedPanel);
                 Assert.Equal(7, changes);
+
+                box.SelectedIndex = -1;
+                Assert.Null(box.SelectedPanel);
+                Assert.False(third.Visible);
+                box.SelectedIndex = 0;
+                box.Panels.Remove(third);
+                Assert.Null(box.SelectedPanel);
+                Assert.False(third.Visible);
             }
         }
     }

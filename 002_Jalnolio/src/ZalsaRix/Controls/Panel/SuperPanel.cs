@@ -100,8 +100,9 @@ namespace ZalsaRix.Controls.Panel
         }
         private void ActivatePanel(int index)
         {
-            if ((index < 0) || (index >= panelCollection.Count)) return;
-            ActivatePanel(panelCollection[index]);
+            if ((index < 0) || (index >= panelCollection.Count))
+                ActivatePanel(null);
+            else ActivatePanel(panelCollection[index]);
         }
         private void ActivatePanel(SuperPanel panel)
         {
