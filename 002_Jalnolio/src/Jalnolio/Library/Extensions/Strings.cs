@@ -13,7 +13,7 @@ namespace Jalnolio.Library.Extensions
         {
             if (collection == null)
             {
-                throw new ArgumentNullException("Collection is null.", "collection");
+                throw new ArgumentNullException("collection", "Collection is null.");
             }
 
             foreach (var pair in collection)

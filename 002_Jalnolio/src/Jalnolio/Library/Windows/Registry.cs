@@ -36,7 +36,7 @@ namespace Jalnolio.Library.Windows
                 case EnvironmentUsers.Roaming: result = Microsoft.Win32.Registry.CurrentUser;break;
             }
 
-            // Every call opens a new Software key that is never disposed here.
+            // Every call opens a new Software key, which the caller disposes.
             return result.OpenSubKey("Software", writable);
         }
 
@@ -48,7 +48,8 @@ namespace Jalnolio.Library.Windows
         {
             // The Software key is opened read-only; writable applies only to the product key, and
             // null is returned if that key does not exist.
-            return GetWindowsRegistrySoftwareKey(users, false).OpenSubKey(PrepareDataPath(productName, productVersion, additionalPath), writable);
+            using (Microsoft.Win32.RegistryKey software = GetWindowsRegistrySoftwareKey(users, false))
+                return software.OpenSubKey(PrepareDataPath(productName, productVersion, additionalPath), writable);
         }
 
         /// <summary>
@@ -57,7 +58,8 @@ namespace Jalnolio.Library.Windows
         public static Microsoft.Win32.RegistryKey CreateDataKey(EnvironmentUsers users, string productName = "", string productVersion = "", string additionalPath = "")
         {
             // CreateSubKey opens the key if it already exists, so calling this twice is harmless.
-            return GetWindowsRegistrySoftwareKey(users, true).CreateSubKey(PrepareDataPath(productName, productVersion, additionalPath));
+            using (Microsoft.Win32.RegistryKey software = GetWindowsRegistrySoftwareKey(users, true))
+                return software.CreateSubKey(PrepareDataPath(productName, productVersion, additionalPath));
         }
 
         /// <summary>
@@ -68,13 +70,15 @@ namespace Jalnolio.Library.Windows
             if(deleteTree == true)
             {
                 // Removes the key together with all of its subkeys.
-                GetWindowsRegistrySoftwareKey(users, true).DeleteSubKeyTree(PrepareDataPath(productName, productVersion, additionalPath));
+                using (Microsoft.Win32.RegistryKey software = GetWindowsRegistrySoftwareKey(users, true))
+                    software.DeleteSubKeyTree(PrepareDataPath(productName, productVersion, additionalPath));
             }
             else
             {
                 // Passing false means a missing key is not an error; a key that still has subkeys
                 // makes this throw.
-                GetWindowsRegistrySoftwareKey(users, true).DeleteSubKey(PrepareDataPath(productName, productVersion, additionalPath), false);
+                using (Microsoft.Win32.RegistryKey software = GetWindowsRegistrySoftwareKey(users, true))
+                    software.DeleteSubKey(PrepareDataPath(productName, productVersion, additionalPath), false);
             }
         }
     }
