@@ -8,7 +8,7 @@ namespace Jalnolio.Licensing.Library.Extensions
         public static string Replacement(this string input, Dictionary<string, string> collection)
         {
             if (collection == null)
-                throw new ArgumentNullException("Collection is null.", "collection");
+                throw new ArgumentNullException("collection", "Collection is null.");
 
             foreach (var pair in collection)
             {
