@@ -93,7 +93,7 @@ namespace ZalsaRix.Controls.Panel
                 }
                 if ((value < -1) || (value >= panelCollection.Count))
                 {
-                    throw new ArgumentOutOfRangeException("SelectedIndex", (object)value, "The panel index must be between 0 and " + Convert.ToString(panelCollection.Count - 1));
+                    throw new ArgumentOutOfRangeException("SelectedIndex", value, "The panel index must be between 0 and " + Convert.ToString(panelCollection.Count - 1));
                 }
                 ActivatePanel(value);
             }
