@@ -80,7 +80,7 @@ namespace Jalnolio.Tests
         private readonly Hardware hardware;
         private readonly Processor processor;
 
-        public ChosenHardware(Hardware hardware, Processor processor = 0)
+        public ChosenHardware(Hardware hardware, Processor processor = Processor.None)
         {
             this.hardware = hardware;
             this.processor = processor;
